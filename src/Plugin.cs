@@ -17,7 +17,7 @@ namespace MoreStuffsidk
     // so you can use this as a reference for what you can declare and use in your plugin class: https://docs.unity3d.com/ScriptReference/MonoBehaviour.html
 
     [BepInDependency("cyantist.inscryption.api", BepInDependency.DependencyFlags.HardDependency)]
-    [BepInPlugin(GUID, "Zenmevel_DraftMod_KCs", "1.0.0")]
+    [BepInPlugin(GUID, Name, Version)]
     public class Plugin : BaseUnityPlugin
     {
         private void Awake()
